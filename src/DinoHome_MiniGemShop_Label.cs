@@ -29,6 +29,7 @@ public class DinoHome_MiniGemShop_Label : MonoBehaviour {
         {
             // Caching the new value first keeps the effect from firing again on the next frame.
             showGem = StaticStatus_Game.nowGem;
+            showMiniGem_text.text = showGem + string.Empty;
             goldGemBuyEffectController.SpawnMiniGemEffect();
         } //End - ChangeGem
     }	
