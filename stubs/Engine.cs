@@ -1,5 +1,6 @@
 // Stand-in for the Unity player loop, which this project's scripts need and no package serves.
-// Run is the stand-in's one addition to the engine's surface, beside Application.sceneLoader.
+// Run and GetRootGameObjects (for the example's show) are the stand-in's additions to the engine's
+// surface, beside Application.sceneLoader.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,16 +26,16 @@ public static class Engine {
                 b.started = true;
                 b.Send("Start");
             }
-            foreach (string message in new[] { "FixedUpdate", "Update", null }) {
-                foreach (MonoBehaviour b in behaviours.Where(b => b.live && b.started)) {
-                    if (message == null) {
-                        b.RunDue();
-                    } else {
-                        b.Send(message);
-                    }
-                }
+            foreach (MonoBehaviour b in behaviours.Where(b => b.live && b.started)) {
+                b.Send("FixedUpdate");
             }
-            foreach (var due in destroys.Where(d => d.due <= Time.fixedTime + 0.0001f).ToList()) {
+            foreach (MonoBehaviour b in behaviours.Where(b => b.live && b.started)) {
+                b.Send("Update");
+            }
+            foreach (MonoBehaviour b in behaviours.Where(b => b.live && b.started)) {
+                b.RunDue();
+            }
+            foreach (var due in destroys.Where(d => IsDue(d.due)).ToList()) {
                 destroys.Remove(due);
                 Object.Destroy(due.target);
             }
@@ -45,6 +46,11 @@ public static class Engine {
     /// The objects at the top of the open scene, as Unity's scene hands them out.
     /// </summary>
     public static GameObject[] GetRootGameObjects () => roots.ToArray();
+
+    /// <summary>
+    /// Whether a time set as fixedTime plus a delay has come, allowing for float rounding.
+    /// </summary>
+    internal static bool IsDue (float due) => due <= Time.fixedTime + 0.0001f;
 
     internal static IEnumerable<GameObject> All () => roots.ToList().SelectMany(r => r.Tree());
 }

@@ -59,7 +59,9 @@ public class GameObject : Object {
 
     internal GameObject Copy (Transform parent) {
         GameObject copy = new GameObject(name) { active = false, tag = tag };
-        copy.transform.Attach(parent);
+        if (parent != null) {
+            copy.transform.Attach(parent);
+        }
         copy.transform.localPosition = transform.localPosition;
         copy.transform.localRotation = transform.localRotation;
         copy.transform.localScale = transform.localScale;
@@ -78,8 +80,11 @@ public class GameObject : Object {
             return;
         }
         destroyed = true;
-        transform.Attach(null);
-        Engine.roots.Remove(this);
+        if (transform.parent == null) {
+            Engine.roots.Remove(this);
+        } else {
+            transform.parent.children.Remove(transform);
+        }
         Refresh();
     }
 }

@@ -37,11 +37,11 @@ public class MonoBehaviour : Behaviour {
     }
 
     internal void RunDue () {
-        foreach (var invoke in invokes.Where(i => i.due <= Time.fixedTime + 0.0001f).ToList()) {
+        foreach (var invoke in invokes.Where(i => Engine.IsDue(i.due)).ToList()) {
             invokes.Remove(invoke);
             Send(invoke.method);
         }
-        foreach (var routine in routines.Where(r => r.due <= Time.fixedTime + 0.0001f).ToList()) {
+        foreach (var routine in routines.Where(r => Engine.IsDue(r.due)).ToList()) {
             routines.Remove(routine);
             Step(routine.routine);
         }
