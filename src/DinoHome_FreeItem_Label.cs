@@ -41,11 +41,12 @@ public class DinoHome_FreeItem_Label : MonoBehaviour {
     {
         AudioSource.PlayClipAtPoint(close_sound, transform.position);
         freeItem.SetActive(false);
+        isOpenFirst = false;
     }
 
     /// <summary>
-    /// Whatever the status, once the item has been opened the panel is hidden again at the end of
-    /// this call.
+    /// While the panel is still open from an earlier open, it is hidden again at the end of this
+    /// call; closing it lets the next open show it.
     /// </summary>
     private void SetLabel ()
     {

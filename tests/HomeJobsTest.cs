@@ -50,6 +50,8 @@ public class HomeJobsTest {
         Game.Do("click FreeItemClose_button");
         Assert.Contains("[audio] plays close_sound", Game.Output);
         Assert.False(Game.Shown("FreeItemPanel"));
+        Game.Do("click FreeItem_button");
+        Assert.True(Game.Shown("FreeItemPanel"));
     }
 
     [Fact]
