@@ -91,7 +91,7 @@ public class DinoHome_ExpButtonController_Label : MonoBehaviour {
         }
         else
         {
-            bool isCanUpgrade = (StaticStatus_Game.nowGem >= gemRequired) ? true : false;
+            bool isCanUpgrade = StaticStatus_Game.nowGem >= gemRequired;
 
             //UltimateLevel
             if (nowLevel == maxLevel-1 && isCanUpgrade)

@@ -55,7 +55,7 @@ public class DinoPlay_BossController_Effect : MonoBehaviour {
 	public void ShowDamageTextEffect(string dmg) {
 		// The inactive template is cloned under the same parent with its local pose, so each
 		// number appears in the same spot and the template stays reusable.
-		GameObject temp = (GameObject)Instantiate(damage_text,damage_text.transform.position,damage_text.transform.rotation);
+		GameObject temp = Instantiate(damage_text,damage_text.transform.position,damage_text.transform.rotation);
 		temp.transform.SetParent(damage_text.transform.parent);
 		temp.transform.localPosition = damage_text.transform.localPosition;
 		temp.transform.localRotation = damage_text.transform.localRotation;

@@ -49,7 +49,7 @@ public class DinoPlay_EnemyController_Effect : MonoBehaviour {
 	}
 	
 	public void ShowDamageTextEffect(string dmg) {
-		GameObject temp = (GameObject)Instantiate(damage_text,damage_text.transform.position,damage_text.transform.rotation);
+		GameObject temp = Instantiate(damage_text,damage_text.transform.position,damage_text.transform.rotation);
 		temp.transform.SetParent(damage_text.transform.parent);
 		temp.transform.localPosition = damage_text.transform.localPosition;
 		temp.transform.localRotation = damage_text.transform.localRotation;

@@ -98,7 +98,7 @@ public class DinoPlay_SpecialEffectController : MonoBehaviour {
     IEnumerator LoadScene(string sceneName) {
         // BeginFade(1) fades to opaque; the fixed 0.8 second wait below is what actually delays
         // the load, the returned time is not used.
-        float waitTime = gameObject.GetComponent<Fading> ().BeginFade (1);
+        gameObject.GetComponent<Fading> ().BeginFade (1);
         yield return new WaitForSeconds (0.8f);
         Application.LoadLevel (sceneName);
     }

@@ -26,7 +26,7 @@ public class DinoPlay_SpecialEffect_GameOver : MonoBehaviour {
         // under this object.
         Destroy(gameObject.transform.GetChild(3).gameObject);
         GameObject tempCharacter;
-        tempCharacter = (GameObject)Instantiate(allCharacter[StaticStatus_Player.NowPlayer.nowCharacterIndex],transform.position,transform.rotation);
+        tempCharacter = Instantiate(allCharacter[StaticStatus_Player.NowPlayer.nowCharacterIndex],transform.position,transform.rotation);
         tempCharacter.transform.SetParent(gameObject.transform);
         // The Animator must sit on the spawned character's first child, or StartDieAnimation
         // fails.
