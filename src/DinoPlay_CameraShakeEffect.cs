@@ -18,13 +18,13 @@ public class DinoPlay_CameraShakeEffect : MonoBehaviour {
 
     public void ShakeFootStep () {
 		Vector3 shakeVelocity = new Vector3(2, 2, 2);
-        Vector3 shakeVelocity_maxOffset = new Vector3(0, 0, 0);
+        Vector3 shakeVelocity_maxOffset = Vector3.zero;
 		 m_Shake.Shake(m_Shake.shakeType, 1, shakeVelocity, shakeVelocity_maxOffset, 8/1000.0f, 50, 0.3f, 1f, true, null);
     }
 	
     public void ShakeSkill_1 () {
 		Vector3 shakeVelocity = new Vector3(2, 2, 2);
-        Vector3 shakeVelocity_maxOffset = new Vector3(0, 0, 0);
+        Vector3 shakeVelocity_maxOffset = Vector3.zero;
 		 m_Shake.Shake(m_Shake.shakeType, 1, shakeVelocity, shakeVelocity_maxOffset, 25/1000.0f, 50, 0.3f, 1f, true, null);
     }
     
@@ -34,19 +34,19 @@ public class DinoPlay_CameraShakeEffect : MonoBehaviour {
 	
     public void ShakeSkill_3_Hit () {
 		Vector3 shakeVelocity = new Vector3(2, 2, 2);
-        Vector3 shakeVelocity_maxOffset = new Vector3(0, 0, 0);
+        Vector3 shakeVelocity_maxOffset = Vector3.zero;
 		 m_Shake.Shake(m_Shake.shakeType, 1, shakeVelocity, shakeVelocity_maxOffset, 1.5f/1000.0f, 50, 0.1f, 1f, true, null);
     }
 	
     public void ShakeSkill_3_Critical () {
 		Vector3 shakeVelocity = new Vector3(2, 2, 2);
-        Vector3 shakeVelocity_maxOffset = new Vector3(0, 0, 0);
+        Vector3 shakeVelocity_maxOffset = Vector3.zero;
 		 m_Shake.Shake(m_Shake.shakeType, 1, shakeVelocity, shakeVelocity_maxOffset, 2.2f/1000.0f, 50, 0.1f, 1f, true, null);
     }
 	
     void StormShake () {
 		Vector3 shakeVelocity = new Vector3(2, 2, 2);
-        Vector3 shakeVelocity_maxOffset = new Vector3(0, 0, 0);
+        Vector3 shakeVelocity_maxOffset = Vector3.zero;
 		 m_Shake.Shake(m_Shake.shakeType, 1, shakeVelocity, shakeVelocity_maxOffset, 4/1000.0f, 50, 0.1f, 1f, true, null);
     }
 	
