@@ -1,4 +1,4 @@
-// One test a job of the home scene, DinoSimulator_Home, through the example's own scene.
+// The home scene, DinoSimulator_Home: each thing it does, driven through the example's own scene.
 using System;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// One test a job of the play scene, DinoSimulator_Play, through the example's own scene.
+// The play scene, DinoSimulator_Play: each thing it does, driven through the example's own scene.
 using UnityEngine;
 using Xunit;
 

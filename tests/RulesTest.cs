@@ -1,4 +1,4 @@
-// The rules that the jobs rest on: their branches and edge cases, related cases grouped.
+// The rules beneath both scenes: their branches and edge cases, related cases grouped.
 using System;
 using UnityEngine;
 using Xunit;
